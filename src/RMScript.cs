@@ -183,6 +183,32 @@ public partial class RMScript : RandomMap {
         // is always created.
         return firstTrigger;
     }
+
+    int UtilsCA_MakeCampAtLoc(int playerID, string strFactoryUnit, string strDeployUnit, float nStartDelay, float nSpawnInterval, string strTargetLoc, Class cSpawnerClass, float locX, float locZ, string strReqQuestVar, int MaintainCount) {
+        return Core_MakeCampAtLoc(playerID, strFactoryUnit, strDeployUnit, nStartDelay, nSpawnInterval, strTargetLoc, false, cSpawnerClass, locX, locZ, null, 0, 0, false, strReqQuestVar, MaintainCount, null, 0, 0, 0, -1);
+    }
+
+    string UtilsAH_ConvertAreaToTriggerString(string strAreaName) {
+        float locX = 0;
+        float locZ = 0;
+        RandomMap.GetAreaPosition(RandomMap.FindArea(strAreaName), out locX, out locZ);
+        return GetTriggerLocationString(locX, locZ);
+    }
+
+    // locX and locZ are in meters; the grouping is placed in map fractions.
+    void UtilsAH_AddGrouping(int playerID, string strGrouping, float locX, float locZ, string strPrefix, int nIndex, bool bRotate) {
+        RandomMap.PlaceGrouping(playerID, strGrouping, strPrefix + nIndex + "_GROUPING", XMetersToFraction(locX), ZMetersToFraction(locZ), bRotate);
+    }
+
+    void UtilsGT_PreInit() {
+        int playerLevel = int.Parse(RandomMap.VariableGet("playerLevel", _gtStartingPlayerLevel.ToString()));
+        playerLevel = System.Math.Clamp(playerLevel, _gtStartingPlayerLevel, _gtMaxPlayerLevel);
+        _gtCurrentTier = (playerLevel - _gtStartingPlayerLevel) / _gtLevelsPerTier;
+    }
+
+    void UtilsGT_Init() {
+        RandomMap.QuestVarSet(_gtPlayerTier, _gtCurrentTier);
+    }
     
     public override void Main() 
     {
@@ -265,6 +291,7 @@ public partial class RMScript : RandomMap {
     private readonly float[] _gtNuggetRangedDps = { 0.15f, 0.15f, 0.27f, 0.55f, 0.7f };
     private readonly string _gtPlayerTier = "GT_PlayerTier";
     private readonly int _gtStartingPlayerLevel = 20;
+    private int _gtCurrentTier = 0;
 
     /// <summary>
     /// Starting at 1001 gives camp, group and trigger names suffixes of the same width.
