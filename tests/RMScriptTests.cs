@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -6,14 +5,9 @@ using Xunit;
 // The engine stand-in keeps its state in statics, so every test stays in this one class, whose
 // tests xunit runs one at a time.
 public class RMScriptTests {
-    // 512 m a side, so that meters and map fractions convert exactly.
-    static readonly string Scenario = WriteScenario();
-
-    static string WriteScenario() {
-        string path = Path.GetTempFileName();
-        File.WriteAllText(path, "size 512 512\narea Player1 40 472\nobject Gr_Inf_Hoplite 1 60 450\n");
-        return path;
-    }
+    // The sample, copied beside the tests: 512 m a side, so that meters and map fractions convert
+    // exactly, Player1 at 40,472 and two external objects.
+    static readonly string Scenario = System.IO.Path.Combine(System.AppContext.BaseDirectory, "scenario.txt");
 
     static EngineState RunMain(string scenarioFile, string playerLevel) {
         var script = new RMScript();
@@ -37,7 +31,8 @@ public class RMScriptTests {
     public void Main_LoadsScenarioSetsTierAndBuildsFifteenCampsAimedAtPlayer1() {
         EngineState s = RunMain(Scenario, "32");
         Assert.Equal("Done.", s.StatusTexts.Last());
-        Assert.Equal("questTargets", Assert.Single(Assert.Single(s.Objects).Classes).Name);
+        Assert.All(s.Objects, o => Assert.Equal("questTargets", Assert.Single(o.Classes).Name));
+        Assert.Equal(2, s.Objects.Count);
         Assert.Equal(2, s.QuestVars["GT_PlayerTier"]);
         Assert.Equal(45, s.Triggers.Count);
         for (int camp = 0; camp < 15; camp++) {
