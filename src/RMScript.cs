@@ -14,6 +14,7 @@ public partial class RMScript : RandomMap {
         string effectLoc = null;
         int armyMoveTrigger = -1;
         int respawnTrigger = -1;
+        int loopTrigger = -1;
         // A value of -1 asks for a fresh deploy army. Any other value reuses a caller's army, so
         // several camps can feed one army.
         int deployArmy = nPredefinedArmyID;
@@ -43,12 +44,12 @@ public partial class RMScript : RandomMap {
         }
         if (!string.IsNullOrEmpty(strTargetLoc)) {
             if (bForceArmy) {
-                CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
+                loopTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
                 TriggerCondition_Timer(19.0f);
                 TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true");
             }
             armyMoveTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
-            TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true");
+            TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true", loopTrigger);
         }
         // This repeating trigger runs every nSpawnInterval seconds while all of the conditions
         // below hold. Its ID is returned to the caller.
@@ -60,7 +61,7 @@ public partial class RMScript : RandomMap {
             TriggerCondition_ArmyDistanceToPoint(playerID, spawnArmy, effectLoc, "<", 10.0f);
         }
         if (MaintainCount > 0) {
-            TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<=", MaintainCount);
+            TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<", MaintainCount);
         }
         // An optional quest var lets a camp be shut off individually by setting it nonzero.
         if (!string.IsNullOrEmpty(strReqQuestVar)) {

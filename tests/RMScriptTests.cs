@@ -115,9 +115,17 @@ public class RMScriptTests {
         Assert.Equal((area, 8f, spawners, 12f), (edge.Area, edge.Distance, classDistance.Class, classDistance.Distance));
         Trigger spawn = s.Triggers[spawnID], start = s.Triggers.Last();
         Assert.Equal("UtilsCA_CAMPA_1001_TRIGGER_SPAWN", spawn.Name);
-        Assert.Equal("PlayerUnitCount(4, Gr_Inf_Spearman, <=, 11)", spawn.Conditions.Single(c => c.Name == "PlayerUnitCount").ToString());
+        Assert.Equal("PlayerUnitCount(4, Gr_Inf_Spearman, <, 11)", spawn.Conditions.Single(c => c.Name == "PlayerUnitCount").ToString());
         Assert.False(spawn.Active);
         Assert.Equal("UtilsCA_CAMPA_1001_TRIGGER_START", start.Name);
         Assert.Equal($"Timer(30) FireEvent({spawnID})", $"{start.Conditions.Single()} {start.Effects.Single()}");
+
+        // With a target and a forced army, the MOVE trigger's ArmyMove carries the LOOP trigger's ID.
+        object[] forced = Camp(area, "Gr_Bld_Barracks");
+        (forced[5], forced[6]) = ("40,472", true);
+        Invoke(script, "Core_MakeCampInArea", forced);
+        Trigger loop = s.Triggers.Single(t => t.Name == "UtilsCA_CAMPA_1002_TRIGGER_LOOP"), move = s.Triggers[loop.ID + 1];
+        Assert.Equal("UtilsCA_CAMPA_1002_TRIGGER_MOVE", move.Name);
+        Assert.Equal(loop.ID, move.Effects.Single().Args[4]);
     }
 }
