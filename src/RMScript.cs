@@ -101,9 +101,9 @@ public partial class RMScript : RandomMap {
         string campIndex = "UtilsCA_CAMPL_";
         string requireHomeCity = "true";
         string effectLoc = null;
+        int loopTrigger = -1;
         int armyMoveTrigger = -1;
         int respawnTrigger = -1;
-        int firstTrigger = -1;
         int spawnArmy = -1;
         int deployArmy = nPredefinedArmyID;
         if (deployArmy == -1) {
@@ -141,14 +141,14 @@ public partial class RMScript : RandomMap {
         if (!string.IsNullOrEmpty(strTargetLoc)) {
             if (bForceArmy) {
                 // The LOOP trigger's ID is kept so it can be passed to the MOVE effect below.
-                armyMoveTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
+                loopTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
                 TriggerCondition_Timer(nLoopDelay);
                 TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true");
             }
-            respawnTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
-            TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true", armyMoveTrigger);
+            armyMoveTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
+            TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true", loopTrigger);
         }
-        firstTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_SPAWN", true, false, true);
+        respawnTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_SPAWN", true, false, true);
         // Spawn triggers with intervals of 5 seconds or less get priority 4.
         if (nSpawnInterval <= 5.0f) {
                 RandomMap.SetTriggerPriority(4);
@@ -166,10 +166,9 @@ public partial class RMScript : RandomMap {
         TriggerCondition_PlayerPopulation(playerID, "<", 180);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
         TriggerEffect_ArmyDeploy(playerID, deployArmy, strDeployUnit, effectLoc, 1, requireHomeCity);
-        // respawnTrigger here holds the MOVE trigger, so each spawn also sends the new units
-        // toward the target.
-        if (respawnTrigger > -1) {
-            TriggerEffect_FireEvent(respawnTrigger);
+        // Each spawn also fires the MOVE trigger, which sends the new units toward the target.
+        if (armyMoveTrigger > -1) {
+            TriggerEffect_FireEvent(armyMoveTrigger);
         }
         // The same delayed-start scheme applies here: the spawn trigger is switched off, and a
         // one-shot START trigger fires it once after nStartDelay seconds.
@@ -177,12 +176,11 @@ public partial class RMScript : RandomMap {
             SetTriggerActive(false);
             CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_START", true, false);
             TriggerCondition_Timer(nStartDelay);
-            TriggerEffect_FireEvent(firstTrigger);
+            TriggerEffect_FireEvent(respawnTrigger);
         }
         m_CurrentCampIndex++;
-        // The spawn trigger's ID is returned, or -1 is never returned here because a spawn trigger
-        // is always created.
-        return firstTrigger;
+        // The spawn trigger's ID is returned. A spawn trigger is always created, so this is never -1.
+        return respawnTrigger;
     }
 
     int UtilsCA_MakeCampAtLoc(int playerID, string strFactoryUnit, string strDeployUnit, float nStartDelay, float nSpawnInterval, string strTargetLoc, Class cSpawnerClass, float locX, float locZ, string strReqQuestVar, int MaintainCount) {
