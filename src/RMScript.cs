@@ -9,7 +9,7 @@ public partial class RMScript : RandomMap {
         }
         float locX = 0;
         float locZ = 0;
-        string campIndex = "UtilsCA_CAMPA_";
+        string campPrefix = "UtilsCA_CAMPA_";
         string requireHomeCity = "true";
         string effectLoc = null;
         int armyMoveTrigger = -1;
@@ -19,17 +19,17 @@ public partial class RMScript : RandomMap {
         // several camps can feed one army.
         int deployArmy = nPredefinedArmyID;
         if (deployArmy == -1) {
-            deployArmy = CreateArmy(playerID, campIndex + m_CurrentCampIndex + "_ARMY_DEPLOY");
+            deployArmy = CreateArmy(playerID, campPrefix + m_CurrentCampIndex + "_ARMY_DEPLOY");
         }
-        ObjectDef factoryDef = new ObjectDef(campIndex + m_CurrentCampIndex + "_FACTORY");
+        ObjectDef factoryDef = new ObjectDef(campPrefix + m_CurrentCampIndex + "_FACTORY");
         factoryDef.AddItem(strFactoryUnit, 1, 0.0f);
         factoryDef.AddToClass(cSpawnerClass);
         if (nEdgeDist > 0) {
-            Constraint edgeConstraint = new EdgeDistanceConstraint(campIndex + m_CurrentCampIndex + "_EDGE", spawnArea, nEdgeDist);
+            Constraint edgeConstraint = new EdgeDistanceConstraint(campPrefix + m_CurrentCampIndex + "_EDGE", spawnArea, nEdgeDist);
             factoryDef.AddConstraint(edgeConstraint);
         }        
         if (nClassDist > 0) {
-            Constraint classConstraint = new ClassDistanceConstraint(campIndex + m_CurrentCampIndex + "_CLASS", cSpawnerClass, nClassDist);
+            Constraint classConstraint = new ClassDistanceConstraint(campPrefix + m_CurrentCampIndex + "_CLASS", cSpawnerClass, nClassDist);
             factoryDef.AddConstraint(classConstraint);
         }
         factoryDef.PlaceInArea(playerID, spawnArea, 1);
@@ -37,23 +37,23 @@ public partial class RMScript : RandomMap {
         // deploy point.
         GetUnitPosition(factoryDef.GetUnitPlacedOfPlayer(playerID), out locX, out locZ);
         effectLoc = GetTriggerLocationString(locX, locZ);
-        int spawnArmy = RandomMap.CreateArmy(playerID, campIndex + m_CurrentCampIndex + "_ARMY_SPAWN");
+        int spawnArmy = RandomMap.CreateArmy(playerID, campPrefix + m_CurrentCampIndex + "_ARMY_SPAWN");
         RandomMap.AddUnitsToArmy(playerID, spawnArmy, (int) factoryDef.mID);
         if (!string.IsNullOrEmpty(strCampGrouping)) {
-            UtilsAH_AddGrouping(playerID, strCampGrouping, locX + offsetX, locZ + offsetZ, campIndex, m_CurrentCampIndex, bRotate);
+            UtilsAH_AddGrouping(playerID, strCampGrouping, locX + offsetX, locZ + offsetZ, campPrefix, m_CurrentCampIndex, bRotate);
         }
         if (!string.IsNullOrEmpty(strTargetLoc)) {
             if (bForceArmy) {
-                loopTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
+                loopTrigger = CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
                 TriggerCondition_Timer(19.0f);
                 TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true");
             }
-            armyMoveTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
+            armyMoveTrigger = CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
             TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true", loopTrigger);
         }
         // This repeating trigger runs every nSpawnInterval seconds while all of the conditions
         // below hold. Its ID is returned to the caller.
-        respawnTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_SPAWN", true, false, true);
+        respawnTrigger = CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_SPAWN", true, false, true);
         TriggerCondition_Timer(nSpawnInterval);
         // Spawning is tied to the spawn army staying within 10 units of the factory's placed
         // position.
@@ -84,7 +84,7 @@ public partial class RMScript : RandomMap {
         // once after nStartDelay seconds.
         if (nStartDelay > 0) {
             SetTriggerActive(false);
-            CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_START", true, false);
+            CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_START", true, false);
             TriggerCondition_Timer(nStartDelay);
             TriggerEffect_FireEvent(respawnTrigger);
         }
@@ -98,7 +98,7 @@ public partial class RMScript : RandomMap {
     int Core_MakeCampAtLoc(int playerID, string strFactoryUnit, string strDeployUnit, float nStartDelay, float nSpawnInterval, string strTargetLoc, bool bForceArmy, Class cSpawnerClass, float locX, float locZ, string strCampGrouping, float offsetX, float offsetZ, bool bRotate, string strReqQuestVar, int MaintainCount, List<Constraint> factoryConstraints, float minFactoryDistance, float maxFactoryDistance, float nLoopDelay, int nPredefinedArmyID) {
         float spawnLocX = 0;
         float spawnLocZ = 0;
-        string campIndex = "UtilsCA_CAMPL_";
+        string campPrefix = "UtilsCA_CAMPL_";
         string requireHomeCity = "true";
         string effectLoc = null;
         int loopTrigger = -1;
@@ -107,10 +107,10 @@ public partial class RMScript : RandomMap {
         int spawnArmy = -1;
         int deployArmy = nPredefinedArmyID;
         if (deployArmy == -1) {
-            deployArmy = RandomMap.CreateArmy(playerID, campIndex + m_CurrentCampIndex + "_ARMY_DEPLOY");
+            deployArmy = RandomMap.CreateArmy(playerID, campPrefix + m_CurrentCampIndex + "_ARMY_DEPLOY");
         }
         if (!string.IsNullOrEmpty(strFactoryUnit)) {
-            ObjectDef factoryDef = new ObjectDef(campIndex + m_CurrentCampIndex + "_FACTORY");
+            ObjectDef factoryDef = new ObjectDef(campPrefix + m_CurrentCampIndex + "_FACTORY");
             factoryDef.AddItem(strFactoryUnit, 1, 0.0f);
             factoryDef.SetMinDistance(minFactoryDistance);
             factoryDef.SetMaxDistance(maxFactoryDistance);
@@ -127,7 +127,7 @@ public partial class RMScript : RandomMap {
             
             GetUnitPosition(factoryDef.GetUnitPlacedOfPlayer(playerID), out spawnLocX, out spawnLocZ);
             effectLoc = GetTriggerLocationString(spawnLocX, spawnLocZ);
-            spawnArmy = RandomMap.CreateArmy(playerID, campIndex + m_CurrentCampIndex + "_ARMY_SPAWN");
+            spawnArmy = RandomMap.CreateArmy(playerID, campPrefix + m_CurrentCampIndex + "_ARMY_SPAWN");
             RandomMap.AddUnitsToArmy(playerID, spawnArmy, (int) factoryDef.mID);            
         } else {
             spawnLocX = XFractionToMeters(locX);
@@ -136,19 +136,19 @@ public partial class RMScript : RandomMap {
         }
 
         if (!string.IsNullOrEmpty(strCampGrouping)) {
-            UtilsAH_AddGrouping(playerID, strCampGrouping, spawnLocX + offsetX, spawnLocZ + offsetZ, campIndex, m_CurrentCampIndex, bRotate);
+            UtilsAH_AddGrouping(playerID, strCampGrouping, spawnLocX + offsetX, spawnLocZ + offsetZ, campPrefix, m_CurrentCampIndex, bRotate);
         }
         if (!string.IsNullOrEmpty(strTargetLoc)) {
             if (bForceArmy) {
                 // The LOOP trigger's ID is kept so it can be passed to the MOVE effect below.
-                loopTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
+                loopTrigger = CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
                 TriggerCondition_Timer(nLoopDelay);
                 TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true");
             }
-            armyMoveTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
+            armyMoveTrigger = CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
             TriggerEffect_ArmyMove(playerID, deployArmy, strTargetLoc, "true", loopTrigger);
         }
-        respawnTrigger = CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_SPAWN", true, false, true);
+        respawnTrigger = CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_SPAWN", true, false, true);
         // Spawn triggers with intervals of 5 seconds or less get priority 4.
         if (nSpawnInterval <= 5.0f) {
                 RandomMap.SetTriggerPriority(4);
@@ -174,7 +174,7 @@ public partial class RMScript : RandomMap {
         // one-shot START trigger fires it once after nStartDelay seconds.
         if (nStartDelay > 0) {
             SetTriggerActive(false);
-            CreateTrigger(campIndex + m_CurrentCampIndex + "_TRIGGER_START", true, false);
+            CreateTrigger(campPrefix + m_CurrentCampIndex + "_TRIGGER_START", true, false);
             TriggerCondition_Timer(nStartDelay);
             TriggerEffect_FireEvent(respawnTrigger);
         }
