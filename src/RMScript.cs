@@ -67,8 +67,8 @@ public partial class RMScript : RandomMap {
         if (!string.IsNullOrEmpty(strReqQuestVar)) {
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
         }
-        // Spawning stops while the player holds 180 or more population.
-        TriggerCondition_PlayerPopulation(playerID, "<", 180);
+        // Spawning stops while the player holds m_MaxPopAllowed or more population.
+        TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
         // Setting the quest var ATTACK_COMPLETE to anything but 0 halts every camp's spawning at
         // once.
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
@@ -163,7 +163,7 @@ public partial class RMScript : RandomMap {
         if (!string.IsNullOrEmpty(strReqQuestVar))
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
 
-        TriggerCondition_PlayerPopulation(playerID, "<", 180);
+        TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
         TriggerEffect_ArmyDeploy(playerID, deployArmy, strDeployUnit, effectLoc, 1, requireHomeCity);
         // Each spawn also fires the MOVE trigger, which sends the new units toward the target.
@@ -301,7 +301,7 @@ public partial class RMScript : RandomMap {
     int m_CurrentObjectIndex = 1;
     int m_CurrentAreaIndex = 1;
     /// <summary>
-    /// 180 matches the population limit written directly into the spawn conditions.
+    /// The population at which the camps' spawn triggers stop.
     /// </summary>
     int m_MaxPopAllowed = 180;
     string m_DefaultTerrain = "Greek Inland";
